@@ -52,7 +52,7 @@ namespace UnityEngine
 		public override string ToString() => kind + " " + rect + " " + text + (style == null ? "" : " " + style.normal.textColor + " size " + style.fontSize);
 	}
 
-	/// <summary>The engine's loop: scene loads, Start, coroutines, Update and OnGUI.</summary>
+	/// <summary>The engine's loop: a frame runs the pending scene load, ready coroutines, new Starts, Update, then OnGUI.</summary>
 	public static class Engine
 	{
 		internal static readonly List<GameObject> objects = new List<GameObject>();
