@@ -29,9 +29,8 @@ public class JobTests
 		Screen.width = 1000;
 		Screen.height = 800;
 		Engine.Frame(0.02f, 500, 450);
-		Rect rect = Engine.drawn[2].rect;
 		Assert.Equal("level 2", Engine.drawn[2].text);
-		Assert.Equal(new Rect(175, 400, 650, 400), rect);
+		Assert.Equal(new Rect(175, 400, 650, 400), Engine.drawn[2].rect);
 		Assert.Equal("test", SceneManager.GetActiveScene().name);
 		Engine.Frame(0.02f);
 		Assert.Equal("loading2", SceneManager.GetActiveScene().name);
